@@ -1,0 +1,1 @@
+CREATE TABLE ProjectCreationCode (CreateCode varchar(50) PRIMARY KEY, IsUsed bit NOT NULL, ExpiredDate datetime NOT NULL);

@@ -20,7 +20,7 @@ namespace QuasaLia.WADAL.Projects
             using (SqliteConnection conn = new SqliteConnection("Data Source=|DataDirectory|QuasaLia.db"))
             {
                 conn.Open();
-                SqliteCommand cmd = new SqliteCommand("SELECT * FROM ProjectCreationCode WHERE CreateCode = @CreateCode", conn);
+                SqliteCommand cmd = new SqliteCommand("SELECT CreateCode, IsUsed, ExpiredDate FROM ProjectCreationCode WHERE CreateCode = @CreateCode", conn);
                 cmd.Parameters.AddWithValue("@CreateCode", createCode);
                 SqliteDataReader dr = cmd.ExecuteReader();
                 return dr.Read() ? new QuasaLia.WAModel.Projects.ProjectCreationCode { CreateCode = dr.GetString(0), IsUsed = dr.GetBoolean(1), ExpiredDate = dr.GetDateTime(2) } : null;
